@@ -639,9 +639,8 @@ public class gameManager : MonoBehaviour
                 if (!LetterDisplay.GetComponent<Text>().text.Contains(let[i]))
                 {
                     score += 20;
-                    // Color takes values from 0 to 1, so these are clamped and give white, not
-                    // gold.
-                    scoreDisplay.GetComponent<Text>().color = new Color(255, 215, 0);
+                    // Color takes values from 0 to 1, so gold is 1, 215/255, 0.
+                    scoreDisplay.GetComponent<Text>().color = new Color(1, 215f / 255, 0);
                 }
                 caller.GetComponent<Image>().color = Color.green; //Sets the pressed button to green for visual indicator that it's correct
             }
@@ -685,7 +684,7 @@ public class gameManager : MonoBehaviour
             sfx.clip = foundWordSnd;
             sfx.Play();
             scoreCalc(); //Refer to scoreCalc() to learn more about how we calculate the score but it's based and located in the level of the game you're in.
-            scoreDisplay.GetComponent<Text>().color = new Color(255, 215, 0);//Sets score text to yellow to indicate how many points were gained from finding word
+            scoreDisplay.GetComponent<Text>().color = new Color(1, 215f / 255, 0);//Sets score text to yellow to indicate how many points were gained from finding word
             // Level stops at 7, the longest word length findWord handles.
             if (level < 7) //If the level is less than 7 you can progress
             {
