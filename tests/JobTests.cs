@@ -46,6 +46,11 @@ public class JobTests
         host.click(tile);
     }
 
+    private static char letterNotIn(string word)
+    {
+        return Enumerable.Range('A', 26).Select(code => (char)code).First(letter => !word.Contains(letter));
+    }
+
     private void spellWord()
     {
         foreach (char letter in manager.wordToFind.ToUpper().Distinct())
@@ -152,7 +157,7 @@ public class JobTests
         press(word[0]);
         Assert.Equal(word[0] + "__", text("LetterDisplay").text);
         Assert.Equal((Color.green, 20, gold), (image("btn"), manager.score, text("scoreDisplay").color));
-        press(Enumerable.Range('A', 26).Select(code => (char)code).First(letter => !word.Contains(letter)), "btn1");
+        press(letterNotIn(word), "btn1");
         Assert.Equal((Color.red, "10", Color.red), (image("btn1"), text("scoreDisplay").text, text("scoreDisplay").color));
         Assert.EndsWith("sounds: rightButton, wrongButton", host.screen());
     }
@@ -198,7 +203,7 @@ public class JobTests
     {
         round(1);
         string word = manager.wordToFind.ToUpper();
-        press(Enumerable.Range('A', 26).Select(code => (char)code).First(letter => !word.Contains(letter)));
+        press(letterNotIn(word));
         Assert.Equal(0, manager.score);
         press(word[0]);
         press(word[0]);
