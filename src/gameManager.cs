@@ -65,7 +65,7 @@ public class gameManager : MonoBehaviour
     public int badPress;
     public string wordToFind;
     public string foundWord = string.Empty;
-    private char[] WordToFind;
+    private char[] wordLetters;
     public TextAsset textFile;
     public Color defaultButtonColor;
     private char[] letters = new char[26];
@@ -600,7 +600,7 @@ public class gameManager : MonoBehaviour
         wordToFind = filteredWords[Random.Range(0, filteredWords.Count)].ToString(); //Finds a random word dependent on the above if statements length restriction based on level
         // The upper-case copy is what presses are checked against, so lower-case entries still
         // match the upper-case tiles.
-        WordToFind = wordToFind.ToUpper().ToCharArray(); //Makes the word into a character array nad changes it to all caps to remian uniform
+        wordLetters = wordToFind.ToUpper().ToCharArray(); //Makes the word into a character array nad changes it to all caps to remian uniform
         word.GetComponent<Text>().text = wordToFind.ToString(); //Sets the text of the word to the converted string HAD TO CONVERT TO STRING TO BE ABLE TO SET IT AS TEXT EQUALS
         // Play only works on an active Animator.
         if (anim.gameObject.activeSelf)
@@ -626,9 +626,9 @@ public class gameManager : MonoBehaviour
         // Reads the first character of the tile's text, which must not be empty.
         string getChar = caller.GetComponentInChildren<Text>().text; //Grabs button child text or letter
         char[] pressedButton = getChar.ToCharArray(); //Changes string into character array to make it easier to match
-        for (var i = 0; i < WordToFind.Length; i++) //Follows the same amount of letter length as the word we're looking for to know how many tiles we need
+        for (var i = 0; i < wordLetters.Length; i++) //Follows the same amount of letter length as the word we're looking for to know how many tiles we need
         {
-            if (WordToFind[i].Equals(pressedButton[0])) //If the character of the button pressed equals same character in the word we're looking for then do the following
+            if (wordLetters[i].Equals(pressedButton[0])) //If the character of the button pressed equals same character in the word we're looking for then do the following
             {
                 let[i] = pressedButton[0].ToString(); //Character pressed is replaces the "_" character of the word needed for that letter place
                 AudioSource sfx = GetComponent<AudioSource>();
@@ -653,7 +653,7 @@ public class gameManager : MonoBehaviour
             foundWord += let[i]; //If correct word character is found push current button press word onto that string
         }
         // Only a letter missing from every position counts as wrong.
-        if (badPress == WordToFind.Length) //Indicator of the amount of bad button presses; if bad button presses are greater than amount of characters then
+        if (badPress == wordLetters.Length) //Indicator of the amount of bad button presses; if bad button presses are greater than amount of characters then
         {
             caller.GetComponent<Image>().color = Color.red; //Indicated bad button by the button color turning red
             scoreDisplay.GetComponent<Text>().color = Color.red; //Makes score text red
