@@ -78,7 +78,7 @@ public class gameManager : MonoBehaviour
     /// Replaced wholesale by the split word list in populateDictionary.
     /// </summary>
     private string[] dictionary = new string[2];
-    private System.Collections.ArrayList filteredWords = new System.Collections.ArrayList();
+    private ArrayList filteredWords = new ArrayList();
     public static string[] foundLetters = new string[1];
     /// <summary>
     /// Last second a countdown or end sound played for, so each sound fires once per second, not
@@ -408,7 +408,7 @@ public class gameManager : MonoBehaviour
         levelText.SetActive(true); //Turns on the level text since we're now in the game
         levelDisplay.SetActive(true); //Turns on the level display for the same feature above
         levelDisplay.GetComponent<Text>().text = level.ToString(); //Sets the int type to a string so we can set it as the text
-        word.GetComponent<Text>().text = wordToFind.ToString(); //Shows the word picked by findWord
+        word.GetComponent<Text>().text = wordToFind; //Shows the word picked by findWord
         word.SetActive(true); //Turns on the word display on the screen
         anim.Play("findwordAnim"); //Plays the animation
         scoreDisplay.GetComponent<Text>().text = score.ToString(); //Sets the text type of score to the int score for display
@@ -500,12 +500,7 @@ public class gameManager : MonoBehaviour
     /// </summary>
     private void populateDictionary() //Populates the Dictionary from the comma separated word list text file
     {
-        string text = textFile.text;
-        string[] lines = { text };
-        foreach (string value in lines)
-        {
-            dictionary = value.Split(',');
-        }
+        dictionary = textFile.text.Split(',');
     }
 
     /// <summary>
@@ -601,7 +596,7 @@ public class gameManager : MonoBehaviour
         // The upper-case copy is what presses are checked against, so lower-case entries still
         // match the upper-case tiles.
         wordLetters = wordToFind.ToUpper().ToCharArray(); //Makes the word into a character array nad changes it to all caps to remian uniform
-        word.GetComponent<Text>().text = wordToFind.ToString(); //Sets the text of the word to the converted string HAD TO CONVERT TO STRING TO BE ABLE TO SET IT AS TEXT EQUALS
+        word.GetComponent<Text>().text = wordToFind; //Sets the text of the word
         // Play only works on an active Animator.
         if (anim.gameObject.activeSelf)
         {
@@ -668,7 +663,7 @@ public class gameManager : MonoBehaviour
             else { score = 0; }
         }
         scoreDisplay.GetComponent<Text>().text = score.ToString(); //Converts score into ToString and then sets score text to that integer converted into string value
-        LetterDisplay.GetComponent<Text>().text = foundWord.ToString(); //Sets found word into the letterdisplay under random letters for you to know what word you've spelled
+        LetterDisplay.GetComponent<Text>().text = foundWord; //Sets found word into the letterdisplay under random letters for you to know what word you've spelled
         wordMatch(); //Function for when the player finds the word place from the word asking them to find
     }
 
