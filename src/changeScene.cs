@@ -16,9 +16,9 @@ public class changeScene : MonoBehaviour {
         sfx.Play();
 	}
 
-    public void changeOfScene(int changeTheScene)
+    public void changeOfScene(int sceneIndex)
     {
         // The index must be in the build settings list.
-        SceneManager.LoadScene(changeTheScene);
+        SceneManager.LoadScene(sceneIndex);
     }
 }

@@ -742,9 +742,9 @@ public class gameManager : MonoBehaviour
     }
 
     //This changes the current scene to the scene number being assigned in the function. Makes it so we don't have to make many different functions but rather one function
-    public void changeOfScene(int changeTheScene)
+    public void changeOfScene(int sceneIndex)
     {
         // Same scene change as in changeScene.
-        UnityEngine.SceneManagement.SceneManager.LoadScene(changeTheScene);
+        UnityEngine.SceneManagement.SceneManager.LoadScene(sceneIndex);
     }
 }
